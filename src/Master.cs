@@ -1,0 +1,3 @@
+public static class Master {
+	public static bool InputKeyboard = true;
+}
