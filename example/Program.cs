@@ -1,12 +1,12 @@
 using UnityEngine;
 
-// Plays the engine's part: builds the map scene, sends it Start and Update, prints what it does.
+// Plays the engine's part for the map.
 public static class Program {
 	public static AnPosition Open() {
-		var map = new AnPosition { Pin = new GameObject(), Carrier = new GameObject(), textureNormal = new Texture2D(400, 300) };
-		map.transform.position = new Vector3(0.5f, 0.5f, 0);
+		var map = new AnPosition { Pin = new(), Carrier = new(), textureNormal = new(400, 300) };
+		map.transform.position = new(0.5f, 0.5f, 0);
 		map.SendMessage("Start");
-		System.Console.WriteLine("pin at " + (Vector2)map.Pin.transform.position + ", carrier at " + (Vector2)map.Carrier.transform.position);
+		System.Console.WriteLine($"pin at {(Vector2)map.Pin.transform.position}, carrier at {(Vector2)map.Carrier.transform.position}");
 		return map;
 	}
 	public static void Main(string[] args) {

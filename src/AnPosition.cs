@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Linq;
+using System.Globalization;
 
 public class AnPosition : AnTextureControl {
 
@@ -16,7 +17,7 @@ public class AnPosition : AnTextureControl {
 		var car = PlayerPrefs.GetString("editsceneStartPosition", "{0,0}");
 		// Removes the first and last characters, whatever they are, then splits on the comma.
 		var coord = car.Substring(1,car.Length-2).Split(',');
-		var affectWindow = new Vector2(float.Parse(coord[0]), float.Parse(coord[1]));
+		var affectWindow = new Vector2(float.Parse(coord[0], CultureInfo.InvariantCulture), float.Parse(coord[1], CultureInfo.InvariantCulture));
 		// Stored units are 60000 per map width from the centre, so 30000,0 lands half a width
 		// right of centre.
 		var affect = affectWindow / 60000.0f * rectScreen.width + rectScreen.center;
@@ -29,8 +30,8 @@ public class AnPosition : AnTextureControl {
 	public virtual void Click(Vector2 Position){
 		var point = Camera.mainCamera.ScreenToWorldPoint(new Vector3(Position.x, Position.y, 0));
 		Pin.transform.position = new Vector3(point.x, point.y, 0);
-		var position = (Position - rectScreen.center) / textureNormal.width * 60000.0f;
-		PlayerPrefs.SetString("editsceneStartPosition", position.ToString());
+		var position = (Position - rectScreen.center) / rectScreen.width * 60000.0f;
+		PlayerPrefs.SetString("editsceneStartPosition", string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", position.x, position.y));
 	}
 	// Update is called once per frame
 	protected virtual void Update () {

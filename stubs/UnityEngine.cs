@@ -1,22 +1,23 @@
 // A plain stand-in for the Unity engine: only what src/ and the start call.
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine {
 	public struct Vector2(float x, float y) {
 		public float x = x, y = y;
-		public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
-		public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
-		public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
-		public static Vector2 operator /(Vector2 a, float d) => new Vector2(a.x / d, a.y / d);
-		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-		public override string ToString() => "(" + x.ToString("F1") + ", " + y.ToString("F1") + ")";
+		public static Vector2 operator +(Vector2 a, Vector2 b) => new(a.x + b.x, a.y + b.y);
+		public static Vector2 operator -(Vector2 a, Vector2 b) => new(a.x - b.x, a.y - b.y);
+		public static Vector2 operator *(Vector2 a, float d) => new(a.x * d, a.y * d);
+		public static Vector2 operator /(Vector2 a, float d) => new(a.x / d, a.y / d);
+		public static implicit operator Vector2(Vector3 v) => new(v.x, v.y);
+		public override string ToString() => $"({x:F1}, {y:F1})";
 	}
 	public struct Vector3(float x, float y, float z) {
 		public float x = x, y = y, z = z;
 	}
 	public struct Rect(float x, float y, float width, float height) {
 		public float xMin = x, y = y, width = width, height = height;
-		public Vector2 center => new Vector2(xMin + width / 2, y + height / 2);
+		public Vector2 center => new(xMin + width / 2, y + height / 2);
 		public bool Contains(Vector2 p) => p.x >= xMin && p.x < xMin + width && p.y >= y && p.y < y + height;
 	}
 	public enum TouchPhase { Began, Ended }
@@ -41,7 +42,7 @@ namespace UnityEngine {
 		public Vector3 position;
 	}
 	public class GameObject {
-		public Transform transform = new Transform();
+		public Transform transform = new();
 	}
 	public static class PlayerPrefs {
 		static Dictionary<string, string> values = [];
@@ -49,11 +50,11 @@ namespace UnityEngine {
 		public static void SetString(string key, string value) => values[key] = value;
 	}
 	public class MonoBehaviour {
-		public Transform transform = new Transform();
-		public void SendMessage(string methodName) => GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+		public Transform transform = new();
+		public void SendMessage(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 	}
 	public class Camera {
-		public static Camera mainCamera = new Camera();
+		public static Camera mainCamera = new();
 		public Vector3 ScreenToWorldPoint(Vector3 position) => position;
 	}
 }

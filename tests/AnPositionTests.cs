@@ -14,6 +14,7 @@ public class AnPositionTests {
 	[TestMethod]
 	public void OnlyEndedTouchInsidePicks() {
 		Master.InputKeyboard = false;
+		System.Globalization.CultureInfo.CurrentCulture = new("de-DE");
 		PlayerPrefs.SetString("editsceneStartPosition", "{0,0}");
 		var map = Program.Open();
 		var pin = map.Pin.transform;
@@ -27,5 +28,6 @@ public class AnPositionTests {
 		map.SendMessage("Update");
 		Assert.AreEqual(new Vector3(300, 400, 0), pin.position);
 		Assert.AreEqual("(-15000.0, 15000.0)", PlayerPrefs.GetString("editsceneStartPosition", ""));
+		Assert.AreEqual(pin.position, Program.Open().Pin.transform.position);
 	}
 }
