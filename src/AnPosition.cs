@@ -14,14 +14,14 @@ public class AnPosition : AnTextureControl {
 		base.Start();
 
 		// The saved value is a bracketed "x,y" pair; the default puts the pin at the map centre.
-		var car = PlayerPrefs.GetString("editsceneStartPosition", "{0,0}");
+		var saved = PlayerPrefs.GetString("editsceneStartPosition", "{0,0}");
 		// Removes the first and last characters, whatever they are, then splits on the comma.
-		var coord = car.Substring(1,car.Length-2).Split(',');
-		var affectWindow = new Vector2(float.Parse(coord[0], CultureInfo.InvariantCulture), float.Parse(coord[1], CultureInfo.InvariantCulture));
+		var coord = saved.Substring(1,saved.Length-2).Split(',');
+		var offset = new Vector2(float.Parse(coord[0], CultureInfo.InvariantCulture), float.Parse(coord[1], CultureInfo.InvariantCulture));
 		// Stored units are 60000 per map width from the centre, so 30000,0 lands half a width
 		// right of centre.
-		var affect = affectWindow / 60000.0f * rectScreen.width + rectScreen.center;
-		var point = Camera.mainCamera.ScreenToWorldPoint(new Vector3(affect.x, affect.y, 0));
+		var screenPoint = offset / 60000.0f * rectScreen.width + rectScreen.center;
+		var point = Camera.mainCamera.ScreenToWorldPoint(new Vector3(screenPoint.x, screenPoint.y, 0));
 		Pin.transform.position = new Vector3(point.x, point.y, 0);
 		point = Camera.mainCamera.ScreenToWorldPoint(new Vector3(rectScreen.xMin, rectScreen.center.y, 0));
 		// The carrier sits at z 2, behind the pin at z 0.

@@ -18,8 +18,8 @@ public class AnPositionTests {
 		PlayerPrefs.SetString("editsceneStartPosition", "{0,0}");
 		var map = Program.Open();
 		var pin = map.Pin.transform;
-		var inside = new Touch { position = new Vector2(300, 400) };
-		Input.touches = [inside, new Touch { position = new Vector2(700, 400), phase = TouchPhase.Ended }];
+		var inside = new Touch { position = new(300, 400) };
+		Input.touches = [inside, new Touch { position = new(700, 400), phase = TouchPhase.Ended }];
 		map.SendMessage("Update");
 		Assert.AreEqual(new Vector3(400, 300, 0), pin.position);
 		Assert.AreEqual("{0,0}", PlayerPrefs.GetString("editsceneStartPosition", ""));
